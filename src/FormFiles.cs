@@ -83,7 +83,7 @@ namespace cryptor
                 if (sfd.ShowDialog() != DialogResult.Cancel)
                 {
                     string stdeskey = tbktdes.Text;
-                    string stfilepartname = this.ofd.FileName.Substring(this.ofd.FileName.LastIndexOf(@"\") + 1);
+                    string stfilepartname = Path.GetFileName(this.ofd.FileName);
                     string stfilenamereplaced = ofd.FileName.Replace(stfilepartname, "enc_3des_" + stfilepartname);// [replaced]
 
                     // Encrypt using Triple DES:

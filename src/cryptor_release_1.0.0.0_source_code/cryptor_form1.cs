@@ -41,7 +41,7 @@ namespace cryptor
                 {
                     //encrypted text from DES - encryption method: 3DES
                     string sTextEncrypted_3DES = cdes.TripleDES_EncryptedText(sTextEncrypted_DES, sKey_3des);
-                    rtbtextencfinal.Text = sTextEncrypted_3DES;
+                    rtbTextEncrypted.Text = sTextEncrypted_3DES;
                     labinfoenctext.Text = "The encrypted text by DES and 3DES:";                
 
                     if (bSaveInfo)
@@ -55,7 +55,7 @@ namespace cryptor
                         "DES + 3DES",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.Cancel) return;
 
-                        Text_CryptographicInfo_Save_DES3DES(rtbtextencfinal, sEmail);
+                        Text_CryptographicInfo_Save_DES3DES(rtbTextEncrypted, sEmail);
                     }
                 }
                 else

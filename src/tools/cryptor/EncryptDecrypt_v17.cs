@@ -169,12 +169,12 @@ namespace cryptor
                     {
                         bytes_decrypted = new byte[bytes_encrypted_aes.Length];
 
-                        decrypt.Read(bytes_decrypted, 0, bytes_decrypted.Length);
+                        int iRead = decrypt.Read(bytes_decrypted, 0, bytes_decrypted.Length);
 
 
-                        if (bytes_decrypted.Length > fsDest.Length)
+                        if (bytes_decrypted.Length > iRead)
                         {
-                            bytes_truncatedfrompaddingzeroes = new byte[fsDest.Length];
+                            bytes_truncatedfrompaddingzeroes = new byte[iRead];
                             Array.Copy(bytes_decrypted, 0, bytes_truncatedfrompaddingzeroes, 0, bytes_truncatedfrompaddingzeroes.Length);
 
                             fsDecoded.Write(bytes_truncatedfrompaddingzeroes, 0, bytes_truncatedfrompaddingzeroes.Length);

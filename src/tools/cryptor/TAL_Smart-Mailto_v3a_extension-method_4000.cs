@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Text;
 
-namespace cryptor
+namespace cemail
 {
     static class cemail
     {

@@ -614,7 +614,7 @@ namespace cryptor
                 return;
             }
 
-            string encr_des = this.cdes.DES_EncryptedText(rtbTextOriginal.Text, skdes);
+            string encr_des = cdes.DES_EncryptedText(rtbTextOriginal.Text, skdes);
 
             rtbTextEncrypted.Text = encr_des;
             this.labinfoenctext.Text = "The encrypted text by DES:";
@@ -648,7 +648,7 @@ namespace cryptor
                 return;
             }
 
-            string encr_3des = this.cdes.TripleDES_EncryptedText(rtbTextOriginal.Text, sktdes);
+            string encr_3des = cdes.TripleDES_EncryptedText(rtbTextOriginal.Text, sktdes);
 
             rtbTextEncrypted.Text = encr_3des;
             this.labinfoenctext.Text = "The encrypted text by 3DES:";
