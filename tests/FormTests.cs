@@ -23,6 +23,10 @@ namespace cryptor
                 Assert.True(Dialogs.Field<Button>(f, "bdesfileenc").Enabled);
                 Assert.True(Dialogs.Field<Button>(f, "bdestextenc").Enabled);
             }
+            foreach (string s in new[] { "en", "ro" })
+            {
+                Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "cryptor_manual", "cryptor_manual_" + s + ".pdf")));
+            }
         }
 
         [Fact]
