@@ -25,7 +25,7 @@ namespace cryptor
             }
             foreach (string s in new[] { "en", "ro" })
             {
-                Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "cryptor_manual", "cryptor_manual_" + s + ".pdf")));
+                Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "cryptor_manual", "cryptor_manual_" + s + ".pdf")));
             }
         }
 
