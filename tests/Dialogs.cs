@@ -143,7 +143,7 @@ namespace cryptor
                     Assert.True(((Button)o).Enabled, sName + " is disabled");
                     ((Button)o).PerformClick();
                 }
-                Assert.True(d.qAnswers.Count == 0, "unused answers: " + d.qAnswers.Count + "\r\n" + d.sAll);
+                Assert.True(d.qAnswers.Count == 0 && !d.lsMessages.Contains("(no answer left)"), "answers left or missing: " + d.qAnswers.Count + "\r\n" + d.sAll);
                 return d;
             }
         }
