@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
@@ -168,16 +169,16 @@ namespace cryptor
             xd.XmlResolver = null;
             xd.Load(sfd.FileName);
             XmlNodeList xnl = xd.SelectNodes("//pairs/pair");
-            string sOriginal = null;
+            string[] saTexts = new string[xnl.Count];
+            for (int i = 0; i < xnl.Count; i++)
+            {
+                saTexts[i] = cdes.DES_DecryptedText(xnl[i].Attributes["encryptedtext"].Value, xnl[i].Attributes["key"].Value);
+            }
+            string sOriginal = saTexts.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => g.Key).FirstOrDefault();
             List<string> lsWrong = new List<string>();
             for (int i = 0; i < xnl.Count; i++)
             {
-                string s = cdes.DES_DecryptedText(xnl[i].Attributes["encryptedtext"].Value, xnl[i].Attributes["key"].Value);
-                if (sOriginal == null)
-                {
-                    sOriginal = s;
-                }
-                else if (s != sOriginal)
+                if (saTexts[i] != sOriginal)
                 {
                     lsWrong.Add((i + 1).ToString());
                 }

@@ -130,10 +130,10 @@ namespace cryptor
                 Dialogs.Click(f, "button3").Said("3 of the 3 pairs");
                 XmlDocument xd = new XmlDocument();
                 xd.Load(sXml);
-                xd.SelectNodes("//pair")[1].Attributes["encryptedtext"].Value = cdes.DES_EncryptedText("other text", "abcdefgh");
-                xd.SelectNodes("//pair")[1].Attributes["key"].Value = "abcdefgh";
+                xd.SelectNodes("//pair")[0].Attributes["encryptedtext"].Value = cdes.DES_EncryptedText("other text", "abcdefgh");
+                xd.SelectNodes("//pair")[0].Attributes["key"].Value = "abcdefgh";
                 xd.Save(sXml);
-                Dialogs.Click(f, "button3").Said("The pairs that do not: 2");
+                Dialogs.Click(f, "button3").Said("The pairs that do not: 1");
             }
         }
     }
