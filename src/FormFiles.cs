@@ -461,7 +461,10 @@ namespace cryptor
                             catch { }
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("AES decryption failed on the selected file:\r\n\r\n" + ofda.FileName + "\r\n\r\nError:\r\n" + ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     finally { if (fs != null) { fs.Close(); fs.Dispose(); } }
                 }
 

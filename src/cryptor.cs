@@ -27,6 +27,7 @@ namespace cryptor
             }
 
             private const int saltSize = 256;
+            private const int iterations = 210000;
             private byte[] hash;
             private byte[] salt;
 
@@ -36,7 +37,7 @@ namespace cryptor
                 {
                     return;
                 }
-                Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(plainPassword, saltSize);
+                Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(plainPassword, saltSize, iterations, HashAlgorithmName.SHA512);
                 salt = deriveBytes.Salt;
                 hash = deriveBytes.GetBytes(saltSize);
             }
@@ -53,7 +54,7 @@ namespace cryptor
                 {
                     return false;
                 }
-                Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(password, salt);
+                Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(password, salt, iterations, HashAlgorithmName.SHA512);
                 byte[] newHash = deriveBytes.GetBytes(saltSize);
                 return newHash.SequenceEqual(hash);
             }

@@ -2,17 +2,23 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Text;
+using System.Windows.Forms;
 
 namespace cryptor
 {
     internal class csteg
     {
         // The text is kept as its UTF-8 bytes and one 0 byte after them, a bit in the lowest bit of each R, G and B value,
-        // pixel after pixel, row after row.
+        // pixel after pixel, row after row. An image too small for all of them gives no image (null).
 
         public static Bitmap Bitmap_WithHiddenText(Bitmap bmp, string sText)
         {
             byte[] baText = Encoding.UTF8.GetBytes(sText + "\0");
+            if (baText.Length * 8 > bmp.Width * bmp.Height * 3)
+            {
+                MessageBox.Show("The image is too small to hold the encrypted message.\r\n\r\nSelect a larger image, or write a shorter message.", "Steganography", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
             Bitmap bmpHidden = new Bitmap(bmp.Width, bmp.Height, PixelFormat.Format24bppRgb);
             int iBit = 0;
             for (int y = 0; y < bmp.Height; y++)

@@ -40,12 +40,16 @@ namespace cryptor
         {
             string sDir = Dialogs.sTempFolder(), sFile = Path.Combine(sDir, "plain.txt"), sEnc = Path.Combine(sDir, "enc.txt"), sXml = Path.Combine(sDir, "info.xml"), sDec = Path.Combine(sDir, "dec.txt");
             File.WriteAllBytes(sFile, baFile);
+            File.WriteAllText(sEnc, new string('x', 200));
+            File.WriteAllText(sDec, new string('x', 200));
             using (Form1 f = Dialogs.Start())
             {
                 Dialogs.C(f, "tbakfilee").Text = "aes password";
+                Dialogs.Field<SaveFileDialog>(f, "sfda").OverwritePrompt = false;
                 Dialogs.Click(f, "bfaenc", DialogResult.OK, sFile, DialogResult.OK, sEnc, DialogResult.OK, sXml).Said("AES data saved");
                 Dialogs.Click(f, "bloadafdec", DialogResult.OK, sXml, DialogResult.OK, sEnc, DialogResult.OK, sDec, DialogResult.No).Said("Decryption has succeeded");
                 Assert.Equal("aes password", Dialogs.C(f, "tbakfiled").Text);
+                Dialogs.Click(f, "bfadec", DialogResult.OK, sEnc, DialogResult.OK, sEnc).Said("IOException");
             }
             Assert.Equal(baFile, File.ReadAllBytes(sDec));
         }
@@ -129,10 +133,11 @@ namespace cryptor
         }
 
         [Fact]
-        public void Errors_UnsuitableOrUnreadableXml_AndTextDecryptedWithTheWrongKey()
+        public void Errors_UnsuitableOrUnreadableXml_AndTextOrFileDecryptedWithTheWrongKey()
         {
-            string sDir = Dialogs.sTempFolder(), sXml = Path.Combine(sDir, "info.xml"), sOther = Path.Combine(sDir, "other.xml");
+            string sDir = Dialogs.sTempFolder(), sXml = Path.Combine(sDir, "info.xml"), sOther = Path.Combine(sDir, "other.xml"), sFile = Path.Combine(sDir, "plain.txt"), sEnc = Path.Combine(sDir, "enc.txt");
             File.WriteAllText(sOther, "<encryptionkeys><something/></encryptionkeys>");
+            File.WriteAllBytes(sFile, baFile);
             using (Form1 f = Dialogs.Start())
             {
                 Dialogs.Click(f, "bencryptedfileload", sOther).Said("Unsuitable data");
@@ -147,6 +152,12 @@ namespace cryptor
                 Dialogs.C(f, "tbkdes").Text = "hgfedcba";
                 Dialogs.Click(f, "bdestextdec").Said("Could not decrypt the specified text");
                 Assert.Equal(sEncrypted, Dialogs.C(f, "rtbtextdecfinal").Text);
+                Dialogs.C(f, "tbktdes").Text = "abcdefghijklmnopqrstuvwx";
+                Dialogs.Click(f, "btdesfileenc", sFile, DialogResult.OK, sEnc, DialogResult.Cancel);
+                Dialogs.C(f, "tbktdes").Text = "xwvutsrqponmlkjihgfedcba";
+                Dialogs d = Dialogs.Click(f, "btdesfiledec", sEnc, DialogResult.OK, Path.Combine(sDir, "dec.txt"), DialogResult.No);
+                d.Said("CryptographicException");
+                Assert.DoesNotContain("Decryption has succeeded", d.sAll);
             }
         }
     }

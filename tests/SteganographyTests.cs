@@ -27,10 +27,12 @@ namespace cryptor
             {
                 Dialogs.Click(f, "bkgenkeydes");
                 Dialogs.Click(f, "bstegimgsel", sImage);
-                Dialogs.C(f, "tbstegtexthidden").Text = "Meet me at noon.";
+                Dialogs.C(f, "tbstegtexthidden").Text = new string('m', 400);
                 Dialogs.Click(f, "bstegselkeyhiding");
                 Dialogs.Click(f, "mistegusekeydes");
                 Assert.Equal(Dialogs.C(f, "tbkdes").Text, Dialogs.C(f, "tbstegpassencode").Text);
+                Dialogs.Click(f, "bsteghide", DialogResult.OK).Said("The image is too small");
+                Dialogs.C(f, "tbstegtexthidden").Text = "Meet me at noon.";
                 Dialogs.Click(f, "bsteghide", DialogResult.OK, sHidden, sXml).Said("The steganography information has been saved");
             }
             using (Bitmap bmpBefore = new Bitmap(sImage), bmpAfter = new Bitmap(sHidden))

@@ -185,6 +185,7 @@ namespace cryptor
             }
             MessageBox.Show("Next, the image containing the ENCRYPTED and HIDDEN message will be saved.\r\n\r\nClick OK to do this.", "Steganography", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             Bitmap bmpToSave = csteg.Bitmap_WithHiddenText((Bitmap)Bitmap.FromFile(ofdimagestegloadhide.FileName), sEncryptedText);
+            if (bmpToSave == null) { return; }
             sfdstegsave.Title = "Save the image containing the encrypted, hidden text";
             sfdstegsave.FileName = null;
             sfdstegsave.Filter = "Bitmap (BMP)|*.bmp|Portable Network Graphics (PNG)|*.png";

@@ -132,7 +132,7 @@ namespace cryptor
                 {
                     //encrypted text from DES - encryption method: 3DES
                     string sTextEncrypted_3DES = cdes.TripleDES_EncryptedText(rtbTextEncrypted.Text, sKey_3des);
-                    rtbtextencfinal.Text = sTextEncrypted_3DES;
+                    rtbTextEncrypted.Text = sTextEncrypted_3DES;
                     labinfoenctext.Text = "The encrypted text by DES and 3DES:";
                     // Create a new instance of the RijndaelManaged 
                     // class.  This generates a new key and initialization  

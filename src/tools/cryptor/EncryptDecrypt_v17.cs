@@ -89,7 +89,7 @@ namespace cryptor
                 Form1.aes256_key = aes256Key_ForFile;
                 FileStream fsDest = new FileStream(sfile_original, FileMode.Open, FileAccess.Read);
 
-                FileStream fsEncrypted = new FileStream(sfile_encoded, FileMode.OpenOrCreate, FileAccess.Write);
+                FileStream fsEncrypted = new FileStream(sfile_encoded, FileMode.Create, FileAccess.Write);
 
 
 
@@ -157,7 +157,7 @@ namespace cryptor
             FileStream fsDest = new FileStream(sfile_encoded, FileMode.Open, FileAccess.Read);
 
 
-            FileStream fsDecoded = new FileStream(sfile_decoded, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fsDecoded = new FileStream(sfile_decoded, FileMode.Create, FileAccess.Write);
 
             try
             {

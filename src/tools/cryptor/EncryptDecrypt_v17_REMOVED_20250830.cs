@@ -176,7 +176,7 @@ namespace cryptor
                 fsInput.Close();
                 fsInput.Dispose();
                 MessageBox.Show("DES encryption has succeeded on the selected file:\r\n\r\n" +
-                                                 sFileToEncrypt + (sOptionalMessage != null ? sOptionalMessage[0] : ""), "Encryption", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                                 sFileToEncrypt + (sOptionalMessage != null && sOptionalMessage.Length > 0 ? sOptionalMessage[0] : ""), "Encryption", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
             catch (Exception ex)
@@ -392,7 +392,7 @@ namespace cryptor
 
                 
                 MessageBox.Show("TripleDES encryption has succeeded on the selected file:\r\n\r\n" +
-                                                 sFileToEncrypt + (sOptionalMessage != null ? sOptionalMessage[0] : ""), "Encryption", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                                 sFileToEncrypt + (sOptionalMessage != null && sOptionalMessage.Length > 0 ? sOptionalMessage[0] : ""), "Encryption", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
             }
@@ -466,6 +466,7 @@ namespace cryptor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString());
+                    return;
                 }
 
                 if (bAnnounceSuccess == true)
