@@ -17,7 +17,7 @@ namespace cryptor
             this.sfd.FileName = null;
 
             this.ofd.Title = "Select the file to ENCRYPT with 3DES";
-            this.ofd.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+            this.ofd.Filter = "All files (*.*)|*.*";
             if (ofd.ShowDialog() != DialogResult.Cancel)
             {
                 if (MessageBox.Show("You will now be prompted to specify the name of the ENCRYPTED file.\r\n\r\n" + "If you want to abandon this operation now click on the Cancel button.\r\n" + "If you want to continue, click OK.",
@@ -62,7 +62,7 @@ namespace cryptor
             this.sfd.FileName = null;
 
             this.ofd.Title = "Select the file to ENCRYPT with DES and 3DES";
-            this.ofd.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+            this.ofd.Filter = "All files (*.*)|*.*";
             if (ofd.ShowDialog() != DialogResult.Cancel)
             {
                 if (MessageBox.Show("The selected file will be encrypted by DES and 3DES.\r\n\r\n" + "If you want to abandon this operation now click on the Cancel button.\r\n" + "If you want to continue, click OK.",
@@ -77,14 +77,13 @@ namespace cryptor
                 if (ofd.FileName.IndexOf(".") > 0) { this.sfd.DefaultExt = Path.GetExtension(ofd.FileName); }
 
                 this.sfd.FileName = null;
-                this.sfd.FileName = null;
                 this.sfd.Title = "Specify the name of the ENCRYPTED file with DES and 3DES";
-                this.sfd.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+                this.sfd.Filter = "All files (*.*)|*.*";
                 if (sfd.ShowDialog() != DialogResult.Cancel)
                 {
                     string stdeskey = tbktdes.Text;
                     string stfilepartname = Path.GetFileName(this.ofd.FileName);
-                    string stfilenamereplaced = ofd.FileName.Replace(stfilepartname, "enc_3des_" + stfilepartname);// [replaced]
+                    string stfilenamereplaced = ofd.FileName.Replace(stfilepartname, "enc_3des_" + stfilepartname);
 
                     // Encrypt using Triple DES:
                     cdes.TripleDES_EncryptFile(ofd.FileName, stfilenamereplaced, Encoding.UTF8.GetBytes(stdeskey), Encoding.UTF8.GetBytes(stdeskey), new string[] { "\r\n\r\n\r\nStep 1 of 2: done.\r\n\r\n" + "To continue, click OK." });
@@ -113,12 +112,12 @@ namespace cryptor
 
         private void File_Encrypt_AES()
         {
-            this.sfilename_toenc_aes = "";// [added blank]
+            this.sfilename_toenc_aes = "";
             this.ofda.FileName = null;
             this.sfda.FileName = null;
 
             this.ofda.Title = "Select the file to ENCRYPT with AES";
-            this.ofda.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+            this.ofda.Filter = "All files (*.*)|*.*";
             if (MessageBox.Show("Select the file to be ENCRYPTED by AES.\r\n\r\n" + "If you want to abandon this operation now click on the Cancel button.\r\n" + "If you want to continue, click OK.", "AES encryption"
                     , MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Cancel) { return; }
 
@@ -127,11 +126,10 @@ namespace cryptor
                 this.sLastSelectedFile_ToEncrypt = this.ofda.FileName;
 
                 // Encrypt using AES:
-                sfilename_toenc_aes = ofda.FileName;// [save it]
+                sfilename_toenc_aes = ofda.FileName;
 
                 caes.Salt = cdes.sNewKey_AsString_TripleDES();
         
-                // [needed fixed values]
                 RijndaelManaged alg = new RijndaelManaged();
                 alg.KeySize = 256;
                 alg.BlockSize = 128;
@@ -179,14 +177,14 @@ namespace cryptor
                 );
                 return;
             }
-            if (this.tbkdes.Text.Trim().Trim() != "")
+            if (this.tbkdes.Text.Trim() != "")
             {
                 string stdeskeyDES = this.tbkdes.Text.Trim();
                 string stdeskeyTripleDES = this.tbktdes.Text.Trim();
                 if (stdeskeyTripleDES.Trim() != "")
                 {
                     this.ofd.Title = "Select the file to ENCRYPT with all available methods";
-                    this.ofd.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+                    this.ofd.Filter = "All files (*.*)|*.*";
                     if (ofd.ShowDialog() != DialogResult.Cancel)
                     {
                         if (MessageBox.Show("You will now be prompted to specify the name of the ENCRYPTED file.\r\n\r\n" + "If you want to abandon this operation now click on the Cancel button.\r\n" + "If you want to continue, click OK.",
@@ -205,7 +203,6 @@ namespace cryptor
                             // Encrypt using AES:
                             caes.Salt = cdes.sNewKey_AsString_TripleDES();
 
-                            // [needed fixed values]
                             RijndaelManaged alg = new RijndaelManaged();
                             alg.KeySize = 256;
                             alg.BlockSize = 128;
@@ -271,7 +268,7 @@ namespace cryptor
                 this.sfd.FileName = null;
 
                 this.ofd.Title = "Select the file to DECRYPT with DES";
-                this.ofd.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+                this.ofd.Filter = "All files (*.*)|*.*";
                 if (ofd.ShowDialog() != DialogResult.Cancel)
                 {
                     if (MessageBox.Show("You will now be prompted to specify the name of the DECRYPTED file.\r\n\r\n" + "If you want to abandon this operation now click on the Cancel button.\r\n" + "If you want to continue, click OK.",
@@ -282,7 +279,7 @@ namespace cryptor
                     }
 
                     if (ofd.FileName.IndexOf(".") > 0) { this.sfd.DefaultExt = ofd.FileName.Substring(ofd.FileName.LastIndexOf(".") + 1); }
-                    this.sfd.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+                    this.sfd.Filter = "All files (*.*)|*.*";
                     this.sfd.Title = "Specify the name of the DECRYPTED file";
                     if (sfd.ShowDialog() != DialogResult.Cancel)
                     {
@@ -313,7 +310,7 @@ namespace cryptor
             this.sfd.FileName = null;
 
             this.ofd.Title = "Select the file to DECRYPT with 3DES";
-            this.ofd.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+            this.ofd.Filter = "All files (*.*)|*.*";
             if (ofd.ShowDialog() != DialogResult.Cancel)
             {
                 if (MessageBox.Show("You will now be prompted to specify the name of the DECRYPTED file.\r\n\r\n" + "If you want to abandon this operation now click on the Cancel button.\r\n" + "If you want to continue, click OK.",
@@ -325,7 +322,7 @@ namespace cryptor
 
 
                 if (ofd.FileName.IndexOf(".") > 0) { this.sfd.DefaultExt = ofd.FileName.Substring(ofd.FileName.LastIndexOf(".") + 1); }
-                this.sfd.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+                this.sfd.Filter = "All files (*.*)|*.*";
                 this.sfd.Title = "Specify the name of the DECRYPTED file";
                 if (sfd.ShowDialog() != DialogResult.Cancel)
                 {
@@ -359,7 +356,7 @@ namespace cryptor
             this.ofd.FileName = null;
             this.sfd.FileName = null;
 
-            this.ofd.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+            this.ofd.Filter = "All files (*.*)|*.*";
             this.ofd.Title = "Select the file to DECRYPT with DES and 3DES";
             if (ofd.ShowDialog() != DialogResult.Cancel)
             {
@@ -373,14 +370,14 @@ namespace cryptor
                 if (ofd.FileName.IndexOf(".") > 0) { this.sfd.DefaultExt = Path.GetExtension(ofd.FileName); }
 
                 this.sfd.FileName = null;
-                this.sfd.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+                this.sfd.Filter = "All files (*.*)|*.*";
                 this.sfd.Title = "Specify the name of the DECRYPTED file with DES and 3DES";
                 if (sfd.ShowDialog() != DialogResult.Cancel)
                 {
                     string stdeskey = this.tbkdes.Text;
                     string stdeskey3 = this.tbktdes.Text;
                     
-                    string stfilenamereplaced = ofd.FileName.Replace(Path.GetFileName(ofd.FileName), "dec_des_" + Path.GetFileName(ofd.FileName));// [replaced]
+                    string stfilenamereplaced = ofd.FileName.Replace(Path.GetFileName(ofd.FileName), "dec_des_" + Path.GetFileName(ofd.FileName));
 
                     // Decrypt using DES:
                     cdes.DES_DecryptFile(ofd.FileName, stfilenamereplaced, stdeskey, true);
@@ -413,7 +410,7 @@ namespace cryptor
             this.sfda.FileName = null;
 
             this.ofda.Title = "Select the file to DECRYPT with AES";
-            this.ofda.Filter = "All files (" + '*' + ".*" + ")|" + '*' + ".*";
+            this.ofda.Filter = "All files (*.*)|*.*";
 
             this.sfda.Title = "Specify the name for the DECRYPTED file";
 
@@ -430,7 +427,6 @@ namespace cryptor
 
                 if (sfda.ShowDialog() != DialogResult.Cancel)
                 {
-                    // [needed fixed values]
                     RijndaelManaged alg = new RijndaelManaged();
                     alg.KeySize = 256;
                     alg.BlockSize = 128;

@@ -199,8 +199,7 @@ namespace cryptor
         private void bguidgen_Click(object sender, EventArgs e)
         {
             tbguid.Clear();
-            string s = Guid.NewGuid().ToString();
-            tbguid.Text = s;
+            tbguid.Text = Guid.NewGuid().ToString();
         }
         private void tbguid_TextChanged(object sender, EventArgs e)
         {

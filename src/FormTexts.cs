@@ -177,7 +177,7 @@ namespace cryptor
             }
         }
 		
-		        private void Text_GenerateSignatures()
+        private void Text_GenerateSignatures()
         {
             this.Cursor = Cursors.WaitCursor;
             try
@@ -482,7 +482,7 @@ MessageBoxButtons.OK, MessageBoxIcon.Information);
             return bok;
         }
 
-		        private void Text_CryptographicInfo_Save_AES(string sTextEncoded, byte[] baTextEncoded_AsByteArray, byte[] bBytesOfAES_key, byte[] bBytesOfAES_iv, string sEmail)
+        private void Text_CryptographicInfo_Save_AES(string sTextEncoded, byte[] baTextEncoded_AsByteArray, byte[] bBytesOfAES_key, byte[] bBytesOfAES_iv, string sEmail)
         {
 
             try

@@ -118,7 +118,7 @@ namespace cryptor
             }
             else
             {
-                return sResultAssumingAsciiCharacters.Substring(1, iSubstringLengthControl); ;
+                return sResultAssumingAsciiCharacters.Substring(1, iSubstringLengthControl);
             }
 
         }
@@ -152,7 +152,6 @@ namespace cryptor
             FileStream fsInput = null;
             FileStream fsEncrypted = null;
             CryptoStream oCrypt = null;
-            oCrypt = null;
             try
             {
                 //open the file to read
@@ -166,7 +165,7 @@ namespace cryptor
                 oCrypt = new CryptoStream(fsEncrypted, Encryptor, CryptoStreamMode.Write);
 
                 byte[] bin = new byte[fsInput.Length];
-                fsInput.Read(bin, 0, (int)bin.Length);
+                fsInput.Read(bin, 0, bin.Length);
                 fsInput.Close();
                 oCrypt.Write(bin, 0, bin.Length);
                 oCrypt.Close();
@@ -211,7 +210,6 @@ namespace cryptor
             FileStream fsEncoded = null;
             BinaryWriter bwDecrypted = null;
             CryptoStream cryptostreamDecr = null;
-            cryptostreamDecr = null;
             try
             {
 
