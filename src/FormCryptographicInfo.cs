@@ -163,13 +163,13 @@ namespace cryptor
                     infcomm.InnerText = "Encrypted file: " + sLastSelectedFile_ToEncrypt;
                     Save_doc.DocumentElement.AppendChild(infcomm);
 
-                    XmlNode enchyptionInfo;
-                    enchyptionInfo = Save_doc.CreateNode(XmlNodeType.Element, "encryption_info", "");
+                    XmlNode encryptionInfo;
+                    encryptionInfo = Save_doc.CreateNode(XmlNodeType.Element, "encryption_info", "");
 
                     XmlAttribute attrib_encfname;
                     attrib_encfname = Save_doc.CreateAttribute("file_name");
                     attrib_encfname.Value = System.IO.Path.GetFileName(sLastSelectedFile_NameEncrypted);
-                    enchyptionInfo.Attributes.Append(attrib_encfname);
+                    encryptionInfo.Attributes.Append(attrib_encfname);
 
 
 
@@ -179,21 +179,21 @@ namespace cryptor
                         case "DES":
                             attrib_kname = Save_doc.CreateAttribute("key_des");
                             attrib_kname.Value = this.tbkdes.Text;
-                            enchyptionInfo.Attributes.Append(attrib_kname);
+                            encryptionInfo.Attributes.Append(attrib_kname);
                             break;
                         case "3DES":
                             attrib_kname = Save_doc.CreateAttribute("key_3des");
                             attrib_kname.Value = this.tbktdes.Text;
-                            enchyptionInfo.Attributes.Append(attrib_kname);
+                            encryptionInfo.Attributes.Append(attrib_kname);
                             break;
                         case "DES3DES":
                             attrib_kname = Save_doc.CreateAttribute("key_des");
                             attrib_kname.Value = this.tbkdes.Text;
-                            enchyptionInfo.Attributes.Append(attrib_kname);
+                            encryptionInfo.Attributes.Append(attrib_kname);
 
                             attrib_kname = Save_doc.CreateAttribute("key_3des");
                             attrib_kname.Value = this.tbktdes.Text;
-                            enchyptionInfo.Attributes.Append(attrib_kname);
+                            encryptionInfo.Attributes.Append(attrib_kname);
                             break;
                     } //switch (skeytype_encfile)
 
@@ -204,18 +204,18 @@ namespace cryptor
 
                         attrib_kname = Save_doc.CreateAttribute("filesize_bytes");
                         attrib_kname.Value = fi.Length.ToString();
-                        enchyptionInfo.Attributes.Append(attrib_kname);
+                        encryptionInfo.Attributes.Append(attrib_kname);
 
                         attrib_kname = Save_doc.CreateAttribute("file_lastmodified");
                         attrib_kname.Value = fi.LastWriteTime.ToString();
-                        enchyptionInfo.Attributes.Append(attrib_kname);
+                        encryptionInfo.Attributes.Append(attrib_kname);
                     }
                     catch (Exception) { }
 
 
 
                     //Save X to document END
-                    Save_doc.SelectSingleNode("//encrypted_file").AppendChild(enchyptionInfo);
+                    Save_doc.SelectSingleNode("//encrypted_file").AppendChild(encryptionInfo);
                     Save_doc.Save(sfd.FileName);
 
                     MessageBox.Show("Information about the encrypted file and its associated encryption key(s) have been saved to the specified file:\r\n\r\n" + sfd.FileName, "Encrypted file", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -265,12 +265,12 @@ namespace cryptor
 
                     //convert a string of comma-separated integer numbers to a byte array
                     string[] sarr = XMLDoc.SelectSingleNode("//encryption_info").Attributes["aesk_forfile"].Value.Split(',');
-                    byte[] intarr = new byte[sarr.Length];
+                    byte[] baKey = new byte[sarr.Length];
                     for (int n = 0; n < sarr.Length; ++n)
                     {
-                        intarr[n] = byte.Parse(sarr[n]);
+                        baKey[n] = byte.Parse(sarr[n]);
                     }
-                    caes.aes256Key_ForFile = intarr;
+                    caes.aes256Key_ForFile = baKey;
 
 
 
@@ -317,13 +317,13 @@ namespace cryptor
                     infcomm.InnerText = "Encrypted file: " + sfilename_toenc_aes;
                     Save_doc.DocumentElement.AppendChild(infcomm);
 
-                    XmlNode enchyptionInfo;
-                    enchyptionInfo = Save_doc.CreateNode(XmlNodeType.Element, "encryption_info", "");
+                    XmlNode encryptionInfo;
+                    encryptionInfo = Save_doc.CreateNode(XmlNodeType.Element, "encryption_info", "");
 
                     XmlAttribute attrib_encfname;
                     attrib_encfname = Save_doc.CreateAttribute("file_name");
                     attrib_encfname.Value = System.IO.Path.GetFileName(sLastSelectedFile_NameEncrypted);
-                    enchyptionInfo.Attributes.Append(attrib_encfname);
+                    encryptionInfo.Attributes.Append(attrib_encfname);
 
                     //Additional informatio
                     try
@@ -332,11 +332,11 @@ namespace cryptor
 
                         attrib_encfname = Save_doc.CreateAttribute("filesize_bytes");
                         attrib_encfname.Value = fi.Length.ToString();
-                        enchyptionInfo.Attributes.Append(attrib_encfname);
+                        encryptionInfo.Attributes.Append(attrib_encfname);
 
                         attrib_encfname = Save_doc.CreateAttribute("file_lastmodified");
                         attrib_encfname.Value = fi.LastWriteTime.ToString();
-                        enchyptionInfo.Attributes.Append(attrib_encfname);
+                        encryptionInfo.Attributes.Append(attrib_encfname);
                     }
                     catch (Exception) { }
 
@@ -344,7 +344,7 @@ namespace cryptor
                     XmlAttribute attrib_aesk;
                     attrib_aesk = Save_doc.CreateAttribute("password_forfile");
                     attrib_aesk.Value = tbTextOfPassword.Text;
-                    enchyptionInfo.Attributes.Append(attrib_aesk);
+                    encryptionInfo.Attributes.Append(attrib_aesk);
 
                     attrib_aesk = Save_doc.CreateAttribute("aesk_forfile");
                     StringBuilder sb = new StringBuilder();
@@ -353,12 +353,12 @@ namespace cryptor
                         sb.Append(caes.aes256Key_ForFile[n].ToString() + ",");
                     }
                     attrib_aesk.Value = sb.ToString().Trim(',');
-                    enchyptionInfo.Attributes.Append(attrib_aesk);
+                    encryptionInfo.Attributes.Append(attrib_aesk);
 
 
 
                     //Save X to document END
-                    Save_doc.SelectSingleNode("//encrypted_file").AppendChild(enchyptionInfo);
+                    Save_doc.SelectSingleNode("//encrypted_file").AppendChild(encryptionInfo);
                     Save_doc.Save(sfdk.FileName);
                     MessageBox.Show("The AES data have been saved to the specified file:\r\n\r\n" + sfdk.FileName, "AES data saved", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 } //if (sfdk.ShowDialog() != DialogResult.Cancel)
@@ -402,26 +402,26 @@ namespace cryptor
                     infcomm.InnerText = "Encrypted file: " + sFilenameOriginal;
                     Save_doc.DocumentElement.AppendChild(infcomm);
 
-                    XmlNode enchyptionInfo;
-                    enchyptionInfo = Save_doc.CreateNode(XmlNodeType.Element, "encryption_info", "");
+                    XmlNode encryptionInfo;
+                    encryptionInfo = Save_doc.CreateNode(XmlNodeType.Element, "encryption_info", "");
 
                     XmlAttribute attrib_encfname;
                     attrib_encfname = Save_doc.CreateAttribute("file_name");
                     attrib_encfname.Value = System.IO.Path.GetFileName(sFilenameEncrypted);
-                    enchyptionInfo.Attributes.Append(attrib_encfname);
+                    encryptionInfo.Attributes.Append(attrib_encfname);
 
                     XmlAttribute attrib_kname;
                     attrib_kname = Save_doc.CreateAttribute("key_des");
                     attrib_kname.Value = this.tbkdes.Text;
-                    enchyptionInfo.Attributes.Append(attrib_kname);
+                    encryptionInfo.Attributes.Append(attrib_kname);
 
                     attrib_kname = Save_doc.CreateAttribute("key_3des");
                     attrib_kname.Value = this.tbktdes.Text;
-                    enchyptionInfo.Attributes.Append(attrib_kname);
+                    encryptionInfo.Attributes.Append(attrib_kname);
 
                     attrib_kname = Save_doc.CreateAttribute("key_aes");
                     attrib_kname.Value = tbTextOfPassword.Text;
-                    enchyptionInfo.Attributes.Append(attrib_kname);
+                    encryptionInfo.Attributes.Append(attrib_kname);
 
                     attrib_kname = Save_doc.CreateAttribute("key_aes_asbytes");
                     StringBuilder sb = new StringBuilder();
@@ -430,7 +430,7 @@ namespace cryptor
                         sb.Append(caes.aes256Key_ForFile[n].ToString() + ",");
                     }
                     attrib_kname.Value = sb.ToString().Trim(',');
-                    enchyptionInfo.Attributes.Append(attrib_kname);
+                    encryptionInfo.Attributes.Append(attrib_kname);
 
                     //Additional informatio
                     try
@@ -439,17 +439,17 @@ namespace cryptor
 
                         attrib_kname = Save_doc.CreateAttribute("filesize_bytes");
                         attrib_kname.Value = fi.Length.ToString();
-                        enchyptionInfo.Attributes.Append(attrib_kname);
+                        encryptionInfo.Attributes.Append(attrib_kname);
 
                         attrib_kname = Save_doc.CreateAttribute("file_lastmodified");
                         attrib_kname.Value = fi.LastWriteTime.ToString();
-                        enchyptionInfo.Attributes.Append(attrib_kname);
+                        encryptionInfo.Attributes.Append(attrib_kname);
                     }
                     catch (Exception) { }
 
 
                     //Save X to document END
-                    Save_doc.SelectSingleNode("//encrypted_file").AppendChild(enchyptionInfo);
+                    Save_doc.SelectSingleNode("//encrypted_file").AppendChild(encryptionInfo);
                     Save_doc.Save(sfd.FileName);
 
                     MessageBox.Show("Information about the encrypted file and its associated encryption key(s) have been saved to the specified file:\r\n\r\n" + sfd.FileName, "Encrypted file", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -511,13 +511,13 @@ namespace cryptor
 
                             //convert a string of comma-separated integer numbers to a byte array
                             string[] sarr = XMLDoc.SelectSingleNode("//encryption_info").Attributes["key_aes_asbytes"].Value.Split(',');
-                            byte[] intarr = new byte[sarr.Length];
+                            byte[] baKey = new byte[sarr.Length];
                             for (int n = 0; n < sarr.Length; ++n)
                             {
-                                intarr[n] = byte.Parse(sarr[n]);
+                                baKey[n] = byte.Parse(sarr[n]);
                             }
                             //rebuild the AES 256 key from the above information obtained from the XML file
-                            caes.aes256Key_ForFile = intarr;
+                            caes.aes256Key_ForFile = baKey;
 
 
 

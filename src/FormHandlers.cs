@@ -29,37 +29,37 @@ namespace cryptor
             {
                 try
                 {
-                    XmlDocument xmldoc0_ = new XmlDocument();
-                    xmldoc0_.Load(ofd.FileName);
-                    if (xmldoc0_.SelectSingleNode("//encrypted_text") != null)
+                    XmlDocument xmld = new XmlDocument();
+                    xmld.Load(ofd.FileName);
+                    if (xmld.SelectSingleNode("//encrypted_text") != null)
                     {
                         rtbtextdecoriginal.Clear();
-                        rtbtextdecoriginal.Text = xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["text"].Value;
-                        if (xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["key_des"] != null &
-                            xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["key_3des"] != null &
-                            xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["aesk_fortext"] != null &
-                            xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["aesv_fortext"] != null)
+                        rtbtextdecoriginal.Text = xmld.SelectSingleNode("//encrypted_text").Attributes["text"].Value;
+                        if (xmld.SelectSingleNode("//encrypted_text").Attributes["key_des"] != null &
+                            xmld.SelectSingleNode("//encrypted_text").Attributes["key_3des"] != null &
+                            xmld.SelectSingleNode("//encrypted_text").Attributes["aesk_fortext"] != null &
+                            xmld.SelectSingleNode("//encrypted_text").Attributes["aesv_fortext"] != null)
                         {
                             try
                             {
-                                rtbTextEncoded.Text = xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["text"].Value;
-                                string[] s0 = xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["text_encodedasbytes"].Value.Split(new char[] { ',' });
-                                ba_aes_encryptedtext = new byte[s0.Length];
-                                for (int k = 0; k < s0.Length; k++)
+                                rtbTextEncoded.Text = xmld.SelectSingleNode("//encrypted_text").Attributes["text"].Value;
+                                string[] saText = xmld.SelectSingleNode("//encrypted_text").Attributes["text_encodedasbytes"].Value.Split(new char[] { ',' });
+                                ba_aes_encryptedtext = new byte[saText.Length];
+                                for (int k = 0; k < saText.Length; k++)
                                 {
-                                    ba_aes_encryptedtext[k] = Byte.Parse(s0[k]);
+                                    ba_aes_encryptedtext[k] = Byte.Parse(saText[k]);
                                 }
-                                string[] s1 = xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["aesk_fortext"].Value.Split(new char[] { ',' });
-                                ba_aes_key_ofencryptedtext = new byte[s1.Length];
-                                for (int k = 0; k < s1.Length; k++)
+                                string[] saKey = xmld.SelectSingleNode("//encrypted_text").Attributes["aesk_fortext"].Value.Split(new char[] { ',' });
+                                ba_aes_key_ofencryptedtext = new byte[saKey.Length];
+                                for (int k = 0; k < saKey.Length; k++)
                                 {
-                                    ba_aes_key_ofencryptedtext[k] = Byte.Parse(s1[k]);
+                                    ba_aes_key_ofencryptedtext[k] = Byte.Parse(saKey[k]);
                                 }
-                                string[] s2 = xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["aesv_fortext"].Value.Split(new char[] { ',' });
-                                ba_aes_iv_ofencryptedtext = new byte[s2.Length];
-                                for (int k = 0; k < s2.Length; k++)
+                                string[] saIv = xmld.SelectSingleNode("//encrypted_text").Attributes["aesv_fortext"].Value.Split(new char[] { ',' });
+                                ba_aes_iv_ofencryptedtext = new byte[saIv.Length];
+                                for (int k = 0; k < saIv.Length; k++)
                                 {
-                                    ba_aes_iv_ofencryptedtext[k] = Byte.Parse(s2[k]);
+                                    ba_aes_iv_ofencryptedtext[k] = Byte.Parse(saIv[k]);
                                 }
                                 sksalt_fortext = "AES";
                                 bResult = true;
@@ -72,9 +72,9 @@ namespace cryptor
                                 sksalt_fortext = "";
                                 bResult = false;
                             }
-                            tbktdes.Text = xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["key_3des"].Value;
+                            tbktdes.Text = xmld.SelectSingleNode("//encrypted_text").Attributes["key_3des"].Value;
                             btdestextdec_Click(null, null);
-                            tbkdes.Text = xmldoc0_.SelectSingleNode("//encrypted_text").Attributes["key_des"].Value;
+                            tbkdes.Text = xmld.SelectSingleNode("//encrypted_text").Attributes["key_des"].Value;
                             bdestextdec_Click(null, null);
                         }
                     }
@@ -99,57 +99,57 @@ namespace cryptor
             {
                 try
                 {
-                    XmlWriter xw_ = XmlWriter.Create(sfd.FileName);
-                    xw_.WriteStartElement("encryptedtext");
-                    xw_.Close();
-                    XmlDocument xmldoc2_ = new XmlDocument();
-                    xmldoc2_.Load(sfd.FileName);
-                    XmlNode xtxt1 = xmldoc2_.CreateNode(XmlNodeType.Comment, "Information generated by Cryptor, by Northwind Softworks(R) - http://northwind-soft.example", "");
-                    xtxt1.InnerText = "Information generated by Cryptor, by Northwind Softworks(R) - http://northwind-soft.example - on " + DateTime.Now.ToString("yyyy-MMM-dd HH:mm:ss.fff");
-                    xmldoc2_.DocumentElement.AppendChild(xtxt1);
-                    XmlNode xn0 = xmldoc2_.CreateNode(XmlNodeType.Comment, "Information to decrypt a text by AES, 3DES and DES", "");
-                    xn0.InnerText = "Information to decrypt a text by AES, 3DES and DES";
-                    xmldoc2_.DocumentElement.AppendChild(xn0);
-                    XmlNode xn1 = xmldoc2_.CreateNode(XmlNodeType.Element, "encrypted_text", "");
-                    XmlAttribute xa = xmldoc2_.CreateAttribute("text");
+                    XmlWriter xw = XmlWriter.Create(sfd.FileName);
+                    xw.WriteStartElement("encryptedtext");
+                    xw.Close();
+                    XmlDocument xmld = new XmlDocument();
+                    xmld.Load(sfd.FileName);
+                    XmlNode xnAbout = xmld.CreateNode(XmlNodeType.Comment, "Information generated by Cryptor, by Northwind Softworks(R) - http://northwind-soft.example", "");
+                    xnAbout.InnerText = "Information generated by Cryptor, by Northwind Softworks(R) - http://northwind-soft.example - on " + DateTime.Now.ToString("yyyy-MMM-dd HH:mm:ss.fff");
+                    xmld.DocumentElement.AppendChild(xnAbout);
+                    XmlNode xnInfo = xmld.CreateNode(XmlNodeType.Comment, "Information to decrypt a text by AES, 3DES and DES", "");
+                    xnInfo.InnerText = "Information to decrypt a text by AES, 3DES and DES";
+                    xmld.DocumentElement.AppendChild(xnInfo);
+                    XmlNode xnText = xmld.CreateNode(XmlNodeType.Element, "encrypted_text", "");
+                    XmlAttribute xa = xmld.CreateAttribute("text");
                     xa.Value = rtbTextEncrypted.Text;
-                    xn1.Attributes.Append(xa);
-                    xa = xmldoc2_.CreateAttribute("key_des");
+                    xnText.Attributes.Append(xa);
+                    xa = xmld.CreateAttribute("key_des");
                     xa.Value = tbkdes.Text;
-                    xn1.Attributes.Append(xa);
-                    xa = xmldoc2_.CreateAttribute("key_3des");
+                    xnText.Attributes.Append(xa);
+                    xa = xmld.CreateAttribute("key_3des");
                     xa.Value = tbktdes.Text;
-                    xn1.Attributes.Append(xa);
-                    xa = xmldoc2_.CreateAttribute("text_encodedasbytes");
-                    StringBuilder sb2 = new StringBuilder();
+                    xnText.Attributes.Append(xa);
+                    xa = xmld.CreateAttribute("text_encodedasbytes");
+                    StringBuilder sbText = new StringBuilder();
                     caes.EncryptStringToBytes(rtbTextEncrypted.Text, bBytesOfAES_key, bBytesOfAES_iv);
                     for (int k = 0; k < baTextEncoded_AsByteArray.Length; k++)
                     {
-                        sb2.Append(baTextEncoded_AsByteArray[k].ToString() + ",");
+                        sbText.Append(baTextEncoded_AsByteArray[k].ToString() + ",");
                     }
-                    xa.Value = sb2.ToString().Trim(new char[] { ',' });
-                    xn1.Attributes.Append(xa);
-                    xa = xmldoc2_.CreateAttribute("aesk_fortext");
-                    StringBuilder sb0 = new StringBuilder();
+                    xa.Value = sbText.ToString().Trim(new char[] { ',' });
+                    xnText.Attributes.Append(xa);
+                    xa = xmld.CreateAttribute("aesk_fortext");
+                    StringBuilder sbKey = new StringBuilder();
                     for (int k = 0; k < bBytesOfAES_key.Length; k++)
                     {
-                        sb0.Append(bBytesOfAES_key[k].ToString() + ",");
+                        sbKey.Append(bBytesOfAES_key[k].ToString() + ",");
                     }
-                    xa.Value = sb0.ToString().Trim(new char[] { ',' });
-                    xn1.Attributes.Append(xa);
-                    xa = xmldoc2_.CreateAttribute("aesv_fortext");
-                    StringBuilder sb1 = new StringBuilder();
+                    xa.Value = sbKey.ToString().Trim(new char[] { ',' });
+                    xnText.Attributes.Append(xa);
+                    xa = xmld.CreateAttribute("aesv_fortext");
+                    StringBuilder sbIv = new StringBuilder();
                     for (int k = 0; k < bBytesOfAES_iv.Length; k++)
                     {
-                        sb1.Append(bBytesOfAES_iv[k].ToString() + ",");
+                        sbIv.Append(bBytesOfAES_iv[k].ToString() + ",");
                     }
-                    xa.Value = sb1.ToString().Trim(new char[] { ',' });
-                    xn1.Attributes.Append(xa);
-                    xmldoc2_.SelectSingleNode("//encryptedtext").AppendChild(xn1);
-                    xa = xmldoc2_.CreateAttribute("dateofencryption_atsourcecomputer");
+                    xa.Value = sbIv.ToString().Trim(new char[] { ',' });
+                    xnText.Attributes.Append(xa);
+                    xmld.SelectSingleNode("//encryptedtext").AppendChild(xnText);
+                    xa = xmld.CreateAttribute("dateofencryption_atsourcecomputer");
                     xa.Value = DateTime.Now.ToString("dddd, yyyy-MMMM-dd HH:mm:ss.fff");
-                    xn1.Attributes.Append(xa);
-                    xmldoc2_.Save(sfd.FileName);
+                    xnText.Attributes.Append(xa);
+                    xmld.Save(sfd.FileName);
                     MessageBox.Show("The encrypted text and its associated encryption key(s) have been saved to the specified file:\r\n\r\n" + sfd.FileName, "Encrypted text", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception ex)
@@ -228,29 +228,29 @@ namespace cryptor
                 XmlWriter xw = XmlWriter.Create(sfdpairskt.FileName);
                 xw.WriteStartElement("pairs");
                 xw.Close();
-                XmlDocument xmldoc0_ = new XmlDocument();
-                xmldoc0_.Load(sfdpairskt.FileName);
+                XmlDocument xmld = new XmlDocument();
+                xmld.Load(sfdpairskt.FileName);
                 for (int k = 0; k < lvpairs.Items.Count; k++)
                 {
-                    XmlNode xn = xmldoc0_.CreateNode(XmlNodeType.Element, "pair", "");
-                    XmlAttribute xa = xmldoc0_.CreateAttribute("encryptedtext");
+                    XmlNode xn = xmld.CreateNode(XmlNodeType.Element, "pair", "");
+                    XmlAttribute xa = xmld.CreateAttribute("encryptedtext");
                     xa.Value = lvpairs.Items[k].Text;
                     xn.Attributes.Append(xa);
-                    xa = xmldoc0_.CreateAttribute("key");
+                    xa = xmld.CreateAttribute("key");
                     xa.Value = lvpairs.Items[k].SubItems[1].Text;
                     xn.Attributes.Append(xa);
-                    xa = xmldoc0_.CreateAttribute("customer_name");
+                    xa = xmld.CreateAttribute("customer_name");
                     xa.Value = "";
                     xn.Attributes.Append(xa);
-                    xa = xmldoc0_.CreateAttribute("customer_date");
+                    xa = xmld.CreateAttribute("customer_date");
                     xa.Value = "";
                     xn.Attributes.Append(xa);
-                    xa = xmldoc0_.CreateAttribute("customer_softwarename");
+                    xa = xmld.CreateAttribute("customer_softwarename");
                     xa.Value = "";
                     xn.Attributes.Append(xa);
-                    xmldoc0_.SelectSingleNode("//pairs").AppendChild(xn);
+                    xmld.SelectSingleNode("//pairs").AppendChild(xn);
                 }
-                xmldoc0_.Save(sfdpairskt.FileName);
+                xmld.Save(sfdpairskt.FileName);
             }
         }
         private void button1_Click(object sender, EventArgs e)
@@ -376,14 +376,14 @@ namespace cryptor
         private void bdectextdestdes_Click(object sender, EventArgs e)
         {
             rtbtextdecfinal.Clear();
-            string s_ = rtbtextdecoriginal.Text;
+            string sEncodedText = rtbtextdecoriginal.Text;
             if (skeytype_enctext == "DES3DES")
             {
                 string skdes = tbkdes.Text.Trim();
                 string sktdes = tbktdes.Text.Trim();
-                string sDecodedText0 = cdes.TripleDES_DecryptedText(s_, sktdes);
-                string sDecodedText1 = cdes.DES_DecryptedText(sDecodedText0, skdes);
-                rtbtextdecfinal.Text = sDecodedText1;
+                string sDecodedText_3DES = cdes.TripleDES_DecryptedText(sEncodedText, sktdes);
+                string sDecodedText = cdes.DES_DecryptedText(sDecodedText_3DES, skdes);
+                rtbtextdecfinal.Text = sDecodedText;
             }
         }
         private void btaenc_Click(object sender, EventArgs e)
@@ -553,15 +553,15 @@ namespace cryptor
             tbhashoftextastext.Clear();
             mihoffilecopyclmdf.Visible = false;
             mihoffilecopyclt.Visible = mihoffilecopyclb.Visible = true;
-            string sMd5_asString = cgen.Hash_AsString_Of_Text_SHA512(tbtexttohash.Text, tbhashoftextastext.Text, tbsaltforhashoftext.Text);
-            tbhashoftextastext.Text = sMd5_asString;
+            string sHash_asString = cgen.Hash_AsString_Of_Text_SHA512(tbtexttohash.Text, tbhashoftextastext.Text, tbsaltforhashoftext.Text);
+            tbhashoftextastext.Text = sHash_asString;
             var bHash_asBytes = cgen.Hash_AsBytes_Of_Text(tbhashoftextastext.Text);
-            var sb0 = new StringBuilder();
+            var sb = new StringBuilder();
             for (int k = 0; k < bHash_asBytes.Length; k++)
             {
-                sb0.Append(bHash_asBytes[k].ToString() + ",");
+                sb.Append(bHash_asBytes[k].ToString() + ",");
             }
-            tbhashoftextasbytes.Text = sb0.ToString().Trim(new char[] { ',' });
+            tbhashoftextasbytes.Text = sb.ToString().Trim(new char[] { ',' });
         }
         private void mihoffilecopyclt_Click(object sender, EventArgs e)
         {

@@ -81,11 +81,11 @@ namespace cryptor
             // class.  This generates a new key and initialization  
             // vector (IV). 
 
-            using (RijndaelManaged rgbEncryptor = new RijndaelManaged())
+            using (RijndaelManaged rijndael = new RijndaelManaged())
             {
-                rgbEncryptor.KeySize = 256;
-                rgbEncryptor.BlockSize = 128;
-                byte[] encrypted = caes.EncryptStringToBytes(rtbTextOriginal.Text, rgbEncryptor.Key, rgbEncryptor.IV);
+                rijndael.KeySize = 256;
+                rijndael.BlockSize = 128;
+                byte[] encrypted = caes.EncryptStringToBytes(rtbTextOriginal.Text, rijndael.Key, rijndael.IV);
                 rtbTextEncrypted.Text = caes.sBytesAsEncryptedString(encrypted);
 
                 labinfoenctext.Text = "The encrypted text by AES:";
@@ -101,7 +101,7 @@ namespace cryptor
                     "AES",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.Cancel) return;
 
-                    Text_CryptographicInfo_Save_AES(rtbTextEncrypted.Text, encrypted, rgbEncryptor.Key, rgbEncryptor.IV, sEmail);
+                    Text_CryptographicInfo_Save_AES(rtbTextEncrypted.Text, encrypted, rijndael.Key, rijndael.IV, sEmail);
                 }
             }
         }
@@ -137,11 +137,11 @@ namespace cryptor
                     // Create a new instance of the RijndaelManaged 
                     // class.  This generates a new key and initialization  
                     // vector (IV). 
-                    using (RijndaelManaged rgbEncryptor = new RijndaelManaged())
+                    using (RijndaelManaged rijndael = new RijndaelManaged())
                     {
-                        rgbEncryptor.KeySize = 256;
-                        rgbEncryptor.BlockSize = 128;
-                        byte[] encrypted = caes.EncryptStringToBytes(rtbTextEncrypted.Text, rgbEncryptor.Key, rgbEncryptor.IV);
+                        rijndael.KeySize = 256;
+                        rijndael.BlockSize = 128;
+                        byte[] encrypted = caes.EncryptStringToBytes(rtbTextEncrypted.Text, rijndael.Key, rijndael.IV);
                         rtbTextEncrypted.Text = caes.sBytesAsEncryptedString(encrypted);
 
 
@@ -157,7 +157,7 @@ namespace cryptor
                         "Encryption",
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.Cancel) return;
 
-                        Text_CryptographicInfo_Save_AES3DESDES(rtbTextEncrypted, encrypted, rgbEncryptor.Key, rgbEncryptor.IV);
+                        Text_CryptographicInfo_Save_AES3DESDES(rtbTextEncrypted, encrypted, rijndael.Key, rijndael.IV);
                     }
                 }
                 else

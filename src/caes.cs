@@ -87,7 +87,7 @@ namespace cryptor
             {
                 aes256Key_ForFile = new Rfc2898DeriveBytes(password, Encoding.ASCII.GetBytes(Salt)).GetBytes(32);
                 Form1.aes256_key = aes256Key_ForFile;
-                FileStream fsDest = new FileStream(sfile_original, FileMode.Open, FileAccess.Read);
+                FileStream fsOriginal = new FileStream(sfile_original, FileMode.Open, FileAccess.Read);
 
                 FileStream fsEncrypted = new FileStream(sfile_encoded, FileMode.Create, FileAccess.Write);
 
@@ -98,9 +98,9 @@ namespace cryptor
                 alg.IV = pdb.GetBytes(alg.BlockSize / 8);
 
 
-                bytes_encrypted_aes = new byte[fsDest.Length];
-                bytes_original = new byte[fsDest.Length];
-                fsDest.Read(bytes_original, 0, (int)fsDest.Length);
+                bytes_encrypted_aes = new byte[fsOriginal.Length];
+                bytes_original = new byte[fsOriginal.Length];
+                fsOriginal.Read(bytes_original, 0, (int)fsOriginal.Length);
 
                 using (MemoryStream ms = new MemoryStream())
                 {
@@ -127,10 +127,10 @@ namespace cryptor
                     fsEncrypted.Close();
                     fsEncrypted.Dispose();
                 }
-                if (fsDest != null)
+                if (fsOriginal != null)
                 {
-                    fsDest.Close();
-                    fsDest.Dispose();
+                    fsOriginal.Close();
+                    fsOriginal.Dispose();
                 }
 
 
@@ -154,7 +154,7 @@ namespace cryptor
         public static void DecryptFile(RijndaelManaged algd, String sfile_encoded, String sfile_decoded, string password)
         {
 
-            FileStream fsDest = new FileStream(sfile_encoded, FileMode.Open, FileAccess.Read);
+            FileStream fsEncoded = new FileStream(sfile_encoded, FileMode.Open, FileAccess.Read);
 
 
             FileStream fsDecoded = new FileStream(sfile_decoded, FileMode.Create, FileAccess.Write);
@@ -209,10 +209,10 @@ namespace cryptor
                     fsDecoded.Close();
                     fsDecoded.Dispose();
                 }
-                if (fsDest != null)
+                if (fsEncoded != null)
                 {
-                    fsDest.Close();
-                    fsDest.Dispose();
+                    fsEncoded.Close();
+                    fsEncoded.Dispose();
                 }
             }
 

@@ -425,23 +425,23 @@ namespace cryptor
         {
 
             FileStream fsInput = null;
-            FileStream fsEncrypted = null;
+            FileStream fsDecrypted = null;
             CryptoStream cryptostreamDecr = null;
             try
             {
                 fsInput = new FileStream(sFileToDecrypt, FileMode.Open, FileAccess.Read);
-                fsEncrypted = new FileStream(sDecryptedFileName, FileMode.OpenOrCreate, FileAccess.Write);
+                fsDecrypted = new FileStream(sDecryptedFileName, FileMode.OpenOrCreate, FileAccess.Write);
                 
                 
-                fsEncrypted.SetLength(0);
+                fsDecrypted.SetLength(0);
                 byte[] bin = new byte[100];
                 long rdlen = 0;              //This is the total number of bytes written.
                 long totlen = fsInput.Length;//This is the total length of the input file.
                 int len;                     //This is the number of bytes to be written at a time.
                 TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();  //that is all, no need to create a new Key
 
-                ICryptoTransform encryptor = tdes.CreateDecryptor(tdesKey, tdesIV);
-                cryptostreamDecr = new CryptoStream(fsEncrypted, encryptor, CryptoStreamMode.Write);
+                ICryptoTransform decryptor = tdes.CreateDecryptor(tdesKey, tdesIV);
+                cryptostreamDecr = new CryptoStream(fsDecrypted, decryptor, CryptoStreamMode.Write);
 
 
                 while (rdlen < totlen)
@@ -456,8 +456,8 @@ namespace cryptor
                 {
                     cryptostreamDecr.Close();
                     cryptostreamDecr.Dispose();
-                    fsEncrypted.Close();
-                    fsEncrypted.Dispose();
+                    fsDecrypted.Close();
+                    fsDecrypted.Dispose();
                     fsInput.Close();
                     fsInput.Dispose();
                 }
@@ -485,10 +485,10 @@ namespace cryptor
             }
             finally
             {
-                if (fsEncrypted != null)
+                if (fsDecrypted != null)
                 {
-                    fsEncrypted.Close();
-                    fsEncrypted.Dispose();
+                    fsDecrypted.Close();
+                    fsDecrypted.Dispose();
                 }
                 if (cryptostreamDecr != null)
                 {
@@ -510,15 +510,15 @@ namespace cryptor
         public static string TripleDES_EncryptedText(string sTextToEncrypt, string sKey)
         {
             string sReturn = "";
-            TripleDESCryptoServiceProvider DES = new TripleDESCryptoServiceProvider();
+            TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
             try
             {
-                DES.Key = System.Text.ASCIIEncoding.ASCII.GetBytes(sKey);
-                DES.Mode = CipherMode.ECB;
-                DES.Padding = PaddingMode.PKCS7;
+                tdes.Key = System.Text.ASCIIEncoding.ASCII.GetBytes(sKey);
+                tdes.Mode = CipherMode.ECB;
+                tdes.Padding = PaddingMode.PKCS7;
 
                 byte[] inputByteArray = Encoding.UTF8.GetBytes(sTextToEncrypt);
-                sReturn = Convert.ToBase64String(DES.CreateEncryptor().TransformFinalBlock(inputByteArray, 0, inputByteArray.Length));
+                sReturn = Convert.ToBase64String(tdes.CreateEncryptor().TransformFinalBlock(inputByteArray, 0, inputByteArray.Length));
             }
             catch (Exception ex)
             {
@@ -532,7 +532,7 @@ namespace cryptor
             }
             finally
             {
-                DES.Clear();
+                tdes.Clear();
             }
 
             return sReturn;
@@ -542,23 +542,23 @@ namespace cryptor
         public static string TripleDES_DecryptedText(string sTextToDecrypt, string sKey)
         {
 
-            TripleDESCryptoServiceProvider DES = new TripleDESCryptoServiceProvider();
+            TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
             byte[] inputByteArray = null;
             byte[] decrypted = null;
             try
             {
-                DES.Key = System.Text.ASCIIEncoding.ASCII.GetBytes(sKey);
-                DES.Mode = CipherMode.ECB;
-                DES.Padding = PaddingMode.PKCS7;
+                tdes.Key = System.Text.ASCIIEncoding.ASCII.GetBytes(sKey);
+                tdes.Mode = CipherMode.ECB;
+                tdes.Padding = PaddingMode.PKCS7;
                 inputByteArray = Convert.FromBase64String(sTextToDecrypt);
-                decrypted = DES.CreateDecryptor().TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
+                decrypted = tdes.CreateDecryptor().TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
                 string sReturn = Encoding.UTF8.GetString(decrypted);
-                DES.Clear();
+                tdes.Clear();
                 return sReturn;
             }
             catch (Exception ex)
             {
-                DES.Clear();
+                tdes.Clear();
                 MessageBox.Show("Could not decrypt the specified text:\r\n" +
                                                 sTextToDecrypt + "\r\n\r\n" +
                                                 ex.Message, "Decryption error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -567,7 +567,7 @@ namespace cryptor
             }
             finally
             {
-                DES.Clear();
+                tdes.Clear();
             }
         }
 
