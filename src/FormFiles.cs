@@ -496,8 +496,9 @@ namespace cryptor
                         );
                     Keys_PublicPrivate_Save_ForFile(Path.GetFileName(ofdfilesig.FileName), ofdfilesig.FileName);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("The signatures for the selected file could not be generated and saved:\r\n\r\n" + ofdfilesig.FileName + "\r\n\r\nError:\r\n" + ex.Message, "Cryptographic information", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
                 finally { this.Cursor = Cursors.Default; }
             }
@@ -555,11 +556,13 @@ namespace cryptor
                             , MessageBoxButtons.OK, MessageBoxIcon.Exclamation
                             );
 
-                        System.Diagnostics.Process.Start(Path.GetDirectoryName(this.sfdsigs.FileName));
+                        try { System.Diagnostics.Process.Start(Path.GetDirectoryName(this.sfdsigs.FileName)); }
+                        catch { }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("The signatures for the listed files could not be generated and saved to the file:\r\n\r\n" + this.sfdsigs.FileName + "\r\n\r\nError:\r\n" + ex.Message, "Cryptographic information", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
                 finally { this.Cursor = Cursors.Default; }
             }

@@ -67,10 +67,11 @@ namespace cryptor
                                     "\r\n\r\nNow you can use it by pressing the corresponding button on this page, for decrypting the encrypted text.",
                                     "Encryption/decryption data loaded", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
                                 sksalt_fortext = "";
                                 bResult = false;
+                                MessageBox.Show("Encryption/decryption data could not be loaded from the specified file:\r\n\r\n" + ofd.FileName + "\r\n\r\nError:\r\n" + ex.Message, "Encryption/decryption data", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
                             tbktdes.Text = xmld.SelectSingleNode("//encrypted_text").Attributes["key_3des"].Value;
                             btdestextdec_Click(null, null);
@@ -498,7 +499,7 @@ namespace cryptor
                 catch (Exception ex)
                 {
                     tbhashashoffileasmdf.Text = "The MD5 hash of the selected file could not be computed. Error:\r\n" + ex.Message;
-                    tbhashashoffileasmdf.Clear();
+                    tbhashashoffileasbytes.Clear();
                     bhashoffilecopycl.Enabled = bhashoffilesavetofile.Enabled = bhashoffileremcom.Enabled = bhashoffileremminus.Enabled = false;
                     bhashoffilecopycl.Text = "Copy hash to Clipboard...";
                     bhashoffilesavetofile.Text = "Save hash info to a file...";

@@ -226,8 +226,9 @@ namespace cryptor
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Keys_PublicPrivate_Save_ForText();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("The signatures for the text could not be generated and saved.\r\n\r\nError:\r\n" + ex.Message, "Cryptographic information", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
             finally
             {

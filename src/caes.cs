@@ -82,14 +82,16 @@ namespace cryptor
             alg = new RijndaelManaged();
             alg.KeySize = 256;
             alg.BlockSize = 128;
+            FileStream fsOriginal = null;
+            FileStream fsEncrypted = null;
 
             try
             {
                 aes256Key_ForFile = new Rfc2898DeriveBytes(password, Encoding.ASCII.GetBytes(Salt)).GetBytes(32);
                 Form1.aes256_key = aes256Key_ForFile;
-                FileStream fsOriginal = new FileStream(sfile_original, FileMode.Open, FileAccess.Read);
+                fsOriginal = new FileStream(sfile_original, FileMode.Open, FileAccess.Read);
 
-                FileStream fsEncrypted = new FileStream(sfile_encoded, FileMode.Create, FileAccess.Write);
+                fsEncrypted = new FileStream(sfile_encoded, FileMode.Create, FileAccess.Write);
 
 
 
@@ -141,6 +143,8 @@ namespace cryptor
             }
             catch (Exception exAll)
             {
+                if (fsEncrypted != null) { fsEncrypted.Close(); }
+                if (fsOriginal != null) { fsOriginal.Close(); }
 
                 MessageBox.Show("AES encryption failed on the selected file:\r\n\r\n" +
                                                  sfile_original + "\r\n\r\nError:\r\n" +
@@ -157,7 +161,9 @@ namespace cryptor
             FileStream fsEncoded = new FileStream(sfile_encoded, FileMode.Open, FileAccess.Read);
 
 
-            FileStream fsDecoded = new FileStream(sfile_decoded, FileMode.Create, FileAccess.Write);
+            FileStream fsDecoded;
+            try { fsDecoded = new FileStream(sfile_decoded, FileMode.Create, FileAccess.Write); }
+            catch { fsEncoded.Close(); throw; }
 
             try
             {

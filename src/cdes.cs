@@ -187,6 +187,11 @@ namespace cryptor
             }
             finally
             {
+                if (oCrypt != null)
+                {
+                    oCrypt.Close();
+                    oCrypt.Dispose();
+                }
                 if (fsInput != null)
                 {
                     fsInput.Close();
@@ -196,11 +201,6 @@ namespace cryptor
                 {
                     fsEncrypted.Close();
                     fsEncrypted.Dispose();
-                }
-                if (oCrypt != null)
-                {
-                    oCrypt.Close();
-                    oCrypt.Dispose();
                 }
 
             }
@@ -403,6 +403,11 @@ namespace cryptor
             }
             finally
             {
+                if (oCrypt != null)
+                {
+                    oCrypt.Close();
+                    oCrypt.Dispose();
+                }
                 if (fsInput != null)
                 {
                     fsInput.Close();
@@ -412,11 +417,6 @@ namespace cryptor
                 {
                     fsEncrypted.Close();
                     fsEncrypted.Dispose();
-                }
-                if (oCrypt != null)
-                {
-                    oCrypt.Close();
-                    oCrypt.Dispose();
                 }
             }
         }
@@ -485,15 +485,15 @@ namespace cryptor
             }
             finally
             {
-                if (fsDecrypted != null)
-                {
-                    fsDecrypted.Close();
-                    fsDecrypted.Dispose();
-                }
                 if (cryptostreamDecr != null)
                 {
                     cryptostreamDecr.Close();
                     cryptostreamDecr.Dispose();
+                }
+                if (fsDecrypted != null)
+                {
+                    fsDecrypted.Close();
+                    fsDecrypted.Dispose();
                 }
                 if (fsInput != null)
                 {

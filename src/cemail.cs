@@ -45,7 +45,7 @@ namespace cemail
                 {
                     foreach (var parameter in parameters)
                     {
-                        sb.Append(parameter.ToString() + " &");
+                        sb.Append(parameter.ToString() + "&");
                     }
                 }
 

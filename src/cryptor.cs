@@ -14,7 +14,7 @@ namespace cryptor
         {
             public string Salted_Password()
             {
-                return Encoding.ASCII.GetString(salt);
+                return Convert.ToBase64String(salt);
             }
             public byte[] Hash
             {

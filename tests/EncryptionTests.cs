@@ -50,6 +50,9 @@ namespace cryptor
                 Dialogs.Click(f, "bloadafdec", DialogResult.OK, sXml, DialogResult.OK, sEnc, DialogResult.OK, sDec, DialogResult.No).Said("Decryption has succeeded");
                 Assert.Equal("aes password", Dialogs.C(f, "tbakfiled").Text);
                 Dialogs.Click(f, "bfadec", DialogResult.OK, sEnc, DialogResult.OK, sEnc).Said("IOException");
+                File.OpenWrite(sEnc).Dispose(); // the failed decryption left no stream open on it
+                Dialogs.Click(f, "bfaenc", DialogResult.OK, sFile, DialogResult.OK, sFile, DialogResult.Cancel).Said("IOException");
+                File.OpenWrite(sFile).Dispose(); // nor the failed encryption
             }
             Assert.Equal(baFile, File.ReadAllBytes(sDec));
         }
@@ -128,6 +131,8 @@ namespace cryptor
             System.Diagnostics.Process pr = new System.Diagnostics.Process();
             cemail.cemail.MailTo(pr, "someone@example.org", null, null, null, "EnCrYpTeD", null);
             Assert.Equal("mailto:someone@example.org?body=EnCrYpTeD", pr.StartInfo.FileName);
+            cemail.cemail.MailTo(pr, "someone@example.org", null, null, "Subject", "EnCrYpTeD", null);
+            Assert.Equal("mailto:someone@example.org?subject=Subject&body=EnCrYpTeD", pr.StartInfo.FileName);
             cemail.cemail.MailTo(pr, "someone@example.org", null, null, null, new string('x', 2000), null);
             Assert.StartsWith("mailto:someone@example.org?body=[click here", pr.StartInfo.FileName);
         }
@@ -144,7 +149,15 @@ namespace cryptor
                 Dialogs.Click(f, "bencryptedtextload", sOther).Said("Unsuitable data");
                 Dialogs.Click(f, "bkloaddes", DialogResult.OK, sOther).Said("The key(s) could not be loaded");
                 Dialogs.Click(f, "bloadatdec", DialogResult.OK, sOther).Said("AES data could not be loaded");
+                File.WriteAllText(sOther, "<encryptedtext><encrypted_text text=\"x\" text_encodedasbytes=\"x\" aesk_fortext=\"1\" aesv_fortext=\"1\" key_des=\"abcdefgh\" key_3des=\"abcdefghijklmnopqrstuvwx\"/></encryptedtext>");
+                Dialogs.Click(f, "bloadatddtdec", DialogResult.OK, sOther).Said("Encryption/decryption data could not be loaded");
                 Dialogs.C(f, "tbkdes").Text = "abcdefgh";
+                using (FileStream fs = File.Create(sFile + ".2GB"))
+                {
+                    fs.SetLength(1L << 31);
+                }
+                Dialogs.Click(f, "bdesfileenc", sFile + ".2GB", DialogResult.OK, sFile + ".des", DialogResult.Cancel).Said("Could not encrypt the selected file");
+                File.Delete(sFile + ".2GB");
                 Dialogs.C(f, "rtbtextencoriginal").Text = "Un text secret.";
                 Dialogs.Click(f, "bdestextenc", DialogResult.OK, sXml);
                 string sEncrypted = Dialogs.C(f, "rtbtextencfinal").Text;

@@ -18,6 +18,11 @@ namespace cryptor
                 Dialogs.C(f, "rtbtext_oftext").Text = "A signed text.";
                 Dialogs.C(f, "tbsigkeywordtext").Text = "keyword";
                 Dialogs.Click(f, "bsiggentext", sPublic, sPrivate).Said("The PRIVATE signature of the specified text has been saved");
+                Dialogs.Field<SaveFileDialog>(f, "sfdsigs").OverwritePrompt = false;
+                using (new FileStream(sPublic + ".locked", FileMode.Create, FileAccess.Write, FileShare.None))
+                {
+                    Dialogs.Click(f, "bsiggentext", sPublic + ".locked").Said("could not be generated and saved");
+                }
             }
             using (Form1 f = Dialogs.Start())
             {
@@ -40,6 +45,11 @@ namespace cryptor
             {
                 Dialogs.C(f, "tbsigkeywordfile").Text = "keyword";
                 Dialogs.Click(f, "bsiggenfile", sFile, sPublic, sPrivate).Said("The PRIVATE signature of the specified file has been saved");
+                Dialogs.Field<SaveFileDialog>(f, "sfdsigs").OverwritePrompt = false;
+                using (new FileStream(sPublic + ".locked", FileMode.Create, FileAccess.Write, FileShare.None))
+                {
+                    Dialogs.Click(f, "bsiggenfile", sFile, sPublic + ".locked").Said("could not be generated and saved");
+                }
             }
             using (Form1 f = Dialogs.Start())
             {
@@ -65,7 +75,14 @@ namespace cryptor
                 Dialogs.C(f, "tbsigkeyword_morefiles").Text = "keyword";
                 Dialogs.Click(f, "bsiggen_morefiles", sFolder);
                 Assert.Equal(2, Dialogs.Field<ListView>(f, "lvfilestosignwithkeys").Items.Count);
-                Dialogs.Click(f, "bgensavekeysfor_multiplefiles", sXml).Said("have been generated and stored");
+                Dialogs d = Dialogs.Click(f, "bgensavekeysfor_multiplefiles", sXml);
+                d.Said("have been generated and stored");
+                Assert.DoesNotContain("could not", d.sAll);
+                Dialogs.Field<SaveFileDialog>(f, "sfdsigs").OverwritePrompt = false;
+                using (new FileStream(sXml + ".locked", FileMode.Create, FileAccess.Write, FileShare.None))
+                {
+                    Dialogs.Click(f, "bgensavekeysfor_multiplefiles", sXml + ".locked").Said("could not be generated and saved");
+                }
             }
             XmlDocument xd = new XmlDocument();
             xd.Load(sXml);
@@ -93,6 +110,9 @@ namespace cryptor
                 Dialogs.Click(f, "bhashoffilegetmdf");
                 Dialogs.Click(f, "bhashoffileremminus");
                 Assert.Equal("900150983CD24FB0D6963F7D28E17F72", Dialogs.C(f, "tbhashashoffileasmdf").Text);
+                File.Delete(sFile);
+                Dialogs.Click(f, "bhashoffilegetmdf");
+                Assert.StartsWith("The MD5 hash of the selected file could not be computed", Dialogs.C(f, "tbhashashoffileasmdf").Text);
             }
         }
 
